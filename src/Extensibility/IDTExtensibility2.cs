@@ -12,7 +12,6 @@ namespace Extensibility
 	/// </summary>
 	[ComImport]
 	[Guid("B65AD801-ABAF-11D0-BB8B-00A0C90F2744")]
-	[TypeIdentifier]
 	[CompilerGenerated]
 	public interface IDTExtensibility2
 	{

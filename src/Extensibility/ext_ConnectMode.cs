@@ -4,7 +4,6 @@ namespace Extensibility;
 
 /// The ext_ConnectMode constants specify how the Add-In was loaded.
 [Guid("289E9AF1-4973-11D1-AE81-00A0C90F26F4")]
-[TypeIdentifier("ac0714f2-3d04-11d1-ae7d-00a0c90f26f4", "Extensibility.ext_ConnectMode")]
 public enum ext_ConnectMode
 {
   /// <summary>

@@ -29,12 +29,12 @@ namespace SmartIndenter
             timer = null;
             if (mCP != null)
             {
-                _ = Marshal.ReleaseComObject(mCP);
+                _ = Globals.ReleaseComObject(mCP);
             }
             mCP = null;
             if (mCM != null)
             {
-                _ = Marshal.ReleaseComObject(mCM);
+                _ = Globals.ReleaseComObject(mCM);
             }
             mCM = null;
         }
@@ -67,12 +67,12 @@ namespace SmartIndenter
                     // not much we can do - clean up memory
                     if (mCP != null)
                     {
-                        _ = Marshal.ReleaseComObject(mCP);
+                        _ = Globals.ReleaseComObject(mCP);
                     }
                     mCP = null;
                     if (mCM != null)
                     {
-                        _ = Marshal.ReleaseComObject(mCM);
+                        _ = Globals.ReleaseComObject(mCM);
                     }
                     mCM = null;
                     mLines = 0;
@@ -82,12 +82,12 @@ namespace SmartIndenter
                     // user switched codepanes - clean up memory
                     if (mCP != null)
                     {
-                        _ = Marshal.ReleaseComObject(mCP);
+                        _ = Globals.ReleaseComObject(mCP);
                     }
                     mCP = null;
                     if (mCM != null)
                     {
-                        _ = Marshal.ReleaseComObject(mCM);
+                        _ = Globals.ReleaseComObject(mCM);
                     }
                     mCM = null;
                     // The first tick on a new pane only records the line count as a baseline; it

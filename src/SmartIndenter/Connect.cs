@@ -41,7 +41,7 @@ namespace SmartIndenter
                 if (mw != null)
                 {
                     // Only the handle is kept, so the window object is released here.
-                    _ = Marshal.ReleaseComObject(mw);
+                    _ = Globals.ReleaseComObject(mw);
                 }
                 mw = null;
             }

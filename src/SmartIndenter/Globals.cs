@@ -53,6 +53,17 @@ namespace SmartIndenter
         public static List<UndoData> undoStack = new List<UndoData>();
 
         /// <summary>
+        /// Releases a COM object. Objects that are not COM objects, such as managed ones, are left
+        /// alone, since Marshal.ReleaseComObject throws for them.
+        /// </summary>
+        /// <param name="o">the object to release</param>
+        /// <returns>the new reference count, or 0 when nothing was released</returns>
+        public static int ReleaseComObject(object o)
+        {
+            return Marshal.IsComObject(o) ? Marshal.ReleaseComObject(o) : 0;
+        }
+
+        /// <summary>
         /// finds a command bar by name
         /// </summary>
         /// <param name="name">the command bar name</param>
@@ -80,7 +91,7 @@ namespace SmartIndenter
                     }
                     else
                     {
-                        _ = Marshal.ReleaseComObject(button);
+                        _ = ReleaseComObject(button);
                         button = null;
                     }
                 }
@@ -96,7 +107,7 @@ namespace SmartIndenter
                 // release memory
                 if (buttons != null)
                 {
-                    _ = Marshal.ReleaseComObject(buttons);
+                    _ = ReleaseComObject(buttons);
                 }
                 buttons = null;
             }

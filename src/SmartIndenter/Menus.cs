@@ -59,7 +59,7 @@ internal partial class Menus
         autoIndent = null;
       }
       if (btnOptions != null) {
-        Marshal.ReleaseComObject(btnOptions);
+        Globals.ReleaseComObject(btnOptions);
         btnOptions = null;
       }
     }
@@ -78,7 +78,7 @@ internal partial class Menus
         catch { }
         finally {
           if (Control != null) {
-            _ = Marshal.ReleaseComObject(Control);
+            _ = Globals.ReleaseComObject(Control);
           }
 
           Control = null;
@@ -94,7 +94,7 @@ internal partial class Menus
     }
     finally {
       // Releases a control left held when the loop is cut off by an exception.
-      if (Control != null) { Marshal.ReleaseComObject(Control); }
+      if (Control != null) { Globals.ReleaseComObject(Control); }
       Control = null;
     }
   }

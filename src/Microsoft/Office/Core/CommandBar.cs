@@ -7,7 +7,6 @@ namespace Microsoft.Office.Core;
 /// Represents a command bar in the container application.
 /// </summary>
 [ComImport]
-[TypeIdentifier]
 [Guid("000C0304-0000-0000-C000-000000000046")]
 [CompilerGenerated]
 public interface CommandBar : _IMsoOleAccDispObj

@@ -7,11 +7,27 @@ namespace Microsoft.Office.Core;
 /// Represents a command bar control; used to programmatically manage controls on command bars.
 /// </summary>
 [ComImport]
-[TypeIdentifier]
 [Guid("000C0308-0000-0000-C000-000000000046")]
 [CompilerGenerated]
 public interface CommandBarControl : _IMsoOleAccDispObj
 {
+  /// <summary>
+  /// Returns or sets the caption text of the control.
+  /// </summary>
+  [DispId(1610874883)]
+  string Caption
+  {
+    [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+    [DispId(1610874883)]
+    [return: MarshalAs(UnmanagedType.BStr)]
+    get;
+    [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+    [DispId(1610874883)]
+    [param: In]
+    [param: MarshalAs(UnmanagedType.BStr)]
+    set;
+  }
+
   /// <summary>
   /// Deletes a control from a command bar.
   /// </summary>
@@ -48,5 +64,40 @@ public interface CommandBarControl : _IMsoOleAccDispObj
     [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
     [DispId(1610874900)]
     get;
+  }
+
+  /// <summary>
+  /// Returns or sets a string that the add-in reads when the control is clicked.
+  /// </summary>
+  [DispId(1610874908)]
+  string Parameter
+  {
+    [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+    [DispId(1610874908)]
+    [return: MarshalAs(UnmanagedType.BStr)]
+    get;
+    [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+    [DispId(1610874908)]
+    [param: In]
+    [param: MarshalAs(UnmanagedType.BStr)]
+    set;
+  }
+
+  /// <summary>
+  /// Returns or sets information about the control; the host raises Click on every control that
+  /// shares a Tag.
+  /// </summary>
+  [DispId(1610874915)]
+  string Tag
+  {
+    [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+    [DispId(1610874915)]
+    [return: MarshalAs(UnmanagedType.BStr)]
+    get;
+    [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
+    [DispId(1610874915)]
+    [param: In]
+    [param: MarshalAs(UnmanagedType.BStr)]
+    set;
   }
 }

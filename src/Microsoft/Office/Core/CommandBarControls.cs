@@ -11,7 +11,6 @@ namespace Microsoft.Office.Core;
 /// </summary>
 [ComImport]
 [DefaultMember("Item")]
-[TypeIdentifier]
 [Guid("000C0306-0000-0000-C000-000000000046")]
 [CompilerGenerated]
 public interface CommandBarControls : _IMsoDispObj, IEnumerable

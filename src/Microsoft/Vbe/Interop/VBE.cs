@@ -8,7 +8,6 @@ namespace Microsoft.Vbe.Interop;
 /// Represents the Visual Basic Environment (VBE).
 /// </summary>
 [ComImport]
-[TypeIdentifier]
 [Guid("0002E166-0000-0000-C000-000000000046")]
 [CompilerGenerated]
 public interface VBE : Application

@@ -8,7 +8,6 @@ namespace Microsoft.Vbe.Interop;
 /// Represents a Visual Basic window.
 /// </summary>
 [ComImport]
-[TypeIdentifier]
 [Guid("0002E16B-0000-0000-C000-000000000046")]
 [CompilerGenerated]
 public interface Window

@@ -6,7 +6,6 @@ namespace Microsoft.Vbe.Interop;
 /// <summary>
 ///  Specifies a procedure type.
 /// </summary>
-[TypeIdentifier("0002e157-0000-0000-c000-000000000046", "Microsoft.Vbe.Interop.vbext_ProcKind")]
 [CompilerGenerated]
 public enum vbext_ProcKind
 {

@@ -6,7 +6,6 @@ namespace Microsoft.Vbe.Interop;
 /// <summary>
 /// Specifies the visual Basic project locked state.
 /// </summary>
-[TypeIdentifier("0002e157-0000-0000-c000-000000000046", "Microsoft.Vbe.Interop.vbext_ProjectProtection")]
 [Guid("0002E129-0000-0000-C000-000000000046")]
 [CompilerGenerated]
 public enum vbext_ProjectProtection

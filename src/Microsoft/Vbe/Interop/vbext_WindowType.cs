@@ -6,7 +6,6 @@ namespace Microsoft.Vbe.Interop;
 /// <summary>
 /// Specifies the kind of Visual Basic window.
 /// </summary>
-[TypeIdentifier("0002e157-0000-0000-c000-000000000046", "Microsoft.Vbe.Interop.vbext_WindowType")]
 [Guid("BE39F3DB-1B13-11D0-887F-00A0C90F2744")]
 [CompilerGenerated]
 public enum vbext_WindowType
