@@ -28,7 +28,8 @@ namespace SmartIndenter
     /// Gets the current path of a known folder
     /// </summary>
     /// <param name="knownFolder">the folder</param>
-    /// <returns>the folder's path; without the shell (as under Mono), the folder of that name in the user's home folder</returns>
+    /// <returns>the folder's path; without the shell (as under Mono), the folder of that name in
+    /// the user's home folder</returns>
     public static string GetPath(KnownFolder knownFolder)
     {
       try
