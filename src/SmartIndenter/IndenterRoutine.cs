@@ -113,8 +113,9 @@ namespace SmartIndenter
                 moduleLevel = inProcedure ? Math.Max(0, startLevel - ProcIndent) : startLevel;
                 s.Level = startLevel;
                 s.InProc = inProcedure;
-                foreach ((int first, int last, string text) in groups)
+                for (int g = 0; g < groups.Count; g++)
                 {
+                    (int first, int last, string text) = groups[g];
                     Line f = lines[first];
                     if (f.Blank)
                         output[first] = "";
@@ -127,8 +128,7 @@ namespace SmartIndenter
                     {
                         // the first comment block, and comments among the first declarations, may stay at the procedure's level
                         int level = s.Level;
-                        string next = groups.Find(g => g.First > last && g.Code.Length > 0 && g.Code[0] != '#').Code;
-                        if (s.InProc && (s.Phase == 1 && !IndentFirst || s.Phase == 2 && !IndentDim && next != null && IsLocalDeclaration(next)))
+                        if (s.InProc && (s.Phase == 1 && !IndentFirst || s.Phase == 2 && !IndentDim && IsLocalDeclaration(NextCode(groups, g))))
                             level -= ProcIndent;
                         Layout(first, last, Math.Max(0, level + extra) * Tab, false);
                     }
@@ -138,6 +138,15 @@ namespace SmartIndenter
                         Layout(first, last, CodeLine(text), AlignDim && Array.IndexOf(new[] { "DIM", "STATIC", "CONST", "PRIVATE", "PUBLIC" }, DeclWord(text)) >= 0);
                 }
                 return output;
+            }
+
+            /// <summary>
+            /// The code of the first group after group g that is neither comment nor directive, or ""
+            /// </summary>
+            private static string NextCode(List<(int First, int Last, string Code)> groups, int g)
+            {
+                int next = groups.FindIndex(g + 1, x => x.Code.Length > 0 && x.Code[0] != '#');
+                return next < 0 ? "" : groups[next].Code;
             }
 
             /// <summary>
@@ -186,9 +195,7 @@ namespace SmartIndenter
             private int Statement(string t, bool more)
             {
                 string[] w = Words(t, 4);
-                int m = 0;
-                while (m < 3 && Array.IndexOf(Modifiers, w[m]) >= 0)
-                    m++;
+                int m = CountModifiers(w);
                 if (w[m] == "SUB" || w[m] == "FUNCTION" || w[m] == "PROPERTY" || w[0] == "END" && (w[1] == "SUB" || w[1] == "FUNCTION" || w[1] == "PROPERTY"))
                 {
                     // procedures start and end at module level, whatever was left open
@@ -511,14 +518,23 @@ namespace SmartIndenter
         }
 
         /// <summary>
+        /// How many of the first three words are modifiers (Public, Private, Friend, Static, Global)
+        /// </summary>
+        private static int CountModifiers(string[] w)
+        {
+            int m = 0;
+            while (m < 3 && Array.IndexOf(Modifiers, w[m]) >= 0)
+                m++;
+            return m;
+        }
+
+        /// <summary>
         /// The first word of a declaration (Dim, Const or a modifier), or null if the code is none
         /// </summary>
         private static string DeclWord(string code)
         {
             string[] w = Words(code, 4);
-            int m = 0;
-            while (m < 3 && Array.IndexOf(Modifiers, w[m]) >= 0)
-                m++;
+            int m = CountModifiers(w);
             return m == 0 && w[0] != "DIM" && w[0] != "CONST" || Array.IndexOf(NotDeclarations, w[m]) >= 0 ? null : w[0];
         }
 
