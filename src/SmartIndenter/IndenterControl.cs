@@ -179,10 +179,11 @@ namespace SmartIndenter
         private static void IndentParts(List<UndoData> parts, bool keepUndo)
         {
             List<UndoData> changed = [];
+            Func<string[], string[]> rebuildCode = ReadOptions();
             foreach (UndoData part in parts.Where(p => p.EndLine >= p.StartLine))
             {
                 part.OriginalCode = part.Module.get_Lines(part.StartLine, part.EndLine - part.StartLine + 1).Split(new[] { "\r\n" }, StringSplitOptions.None);
-                part.IndentedCode = RebuildCode(part.OriginalCode);
+                part.IndentedCode = rebuildCode(part.OriginalCode);
                 for (int i = 0; i < part.OriginalCode.Length; i++)
                 {
                     if (!part.IndentedCode[i].Equals(part.OriginalCode[i]))
@@ -228,30 +229,24 @@ namespace SmartIndenter
         }
 
         /// <summary>
-        /// Indents the lines with the options that the options dialog saves, read with the same
-        /// names and defaults
+        /// Reads the options that the options dialog saves, with the same names and defaults, and
+        /// returns a function that indents lines with them
         /// </summary>
-        private static string[] RebuildCode(string[] lines)
+        private static Func<string[], string[]> ReadOptions()
         {
-            return IndenterRoutine.RebuildCodeArray(lines,
-                IsSet("IndentProc", "Y"),
-                IsSet("IndentFirst", "N"),
-                IsSet("IndentDim", "Y"),
-                IsSet("IndentCmt", "Y"),
-                IsSet("IndentCase", "N"),
-                IsSet("AlignContinued", "Y"),
-                IsSet("AlignIgnoreOps", "Y"),
-                IsSet("AlignToParam", "Y"),
-                IsSet("FirstParam", "N"),
-                IsSet("DebugCol1", "N"),
-                IsSet("CompilerCol1", "N"),
-                IsSet("IndentCompiler", "Y"),
-                IsSet("AlignDim", "N"),
-                (int)decimal.Parse(Globals.GetRegistryValue("AlignDimCol", "20")),
-                Globals.GetRegistryValue("EOLComments", "SameGap"),
-                (int)decimal.Parse(Globals.GetRegistryValue("EOLAlignCol", "55")),
-                0,
-                false);
+            bool indentProc = IsSet("IndentProc", "Y"), indentFirst = IsSet("IndentFirst", "N"),
+                indentDim = IsSet("IndentDim", "Y"), indentCmt = IsSet("IndentCmt", "Y"),
+                indentCase = IsSet("IndentCase", "N"), alignCont = IsSet("AlignContinued", "Y"),
+                alignIgnoreOps = IsSet("AlignIgnoreOps", "Y"), alignParam = IsSet("AlignToParam", "Y"),
+                firstParam = IsSet("FirstParam", "N"), debugCol1 = IsSet("DebugCol1", "N"),
+                compilerCol1 = IsSet("CompilerCol1", "N"), indentCompiler = IsSet("IndentCompiler", "Y"),
+                alignDim = IsSet("AlignDim", "N");
+            int alignDimCol = (int)decimal.Parse(Globals.GetRegistryValue("AlignDimCol", "20"));
+            string eolComments = Globals.GetRegistryValue("EOLComments", "SameGap");
+            int eolAlignCol = (int)decimal.Parse(Globals.GetRegistryValue("EOLAlignCol", "55"));
+            return lines => IndenterRoutine.RebuildCodeArray(lines, indentProc, indentFirst, indentDim, indentCmt,
+                indentCase, alignCont, alignIgnoreOps, alignParam, firstParam, debugCol1, compilerCol1, indentCompiler,
+                alignDim, alignDimCol, eolComments, eolAlignCol, 0, false);
         }
 
         private static bool IsSet(string name, string defaultValue)
