@@ -16,6 +16,15 @@ namespace SmartIndenter.Tests
         private static StandInPopup BuiltIn(AddInHost host, int id) =>
             (StandInPopup)host.Controls("Menu Bar").Single(c => c.Id == id);
 
+        // adds an unindented line inside the If block, with the cursor on it, once automatic
+        // indenting has seen the code pane
+        private static void AddLine(AddInHost host)
+        {
+            AddInHost.PumpUntil(() => false, 300);
+            host.Component(1).Module.Text = Indented.Replace("        a = 2", "a = 2\r\nb = 3");
+            host.Component(1).Pane.SetSelection(4, 6, 4, 6);
+        }
+
         [Fact]
         public void MenusArePlacedOnceAndARebuildReplacesThem()
         {
@@ -60,11 +69,8 @@ namespace SmartIndenter.Tests
         {
             AddInHost.ResetSettings();
             using AddInHost host = new(Indented);
-            StandInComponent component = host.Component(1);
-            AddInHost.PumpUntil(() => false, 300);
-            component.Module.Text = Indented.Replace("        a = 2", "a = 2\r\nb = 3");
-            component.Pane.SetSelection(4, 6, 4, 6);
-            Assert.True(AddInHost.PumpUntil(() => component.Module.Text == Indented.Replace("a = 2", "a = 2\r\n        b = 3")));
+            AddLine(host);
+            Assert.True(AddInHost.PumpUntil(() => host.Text(1) == Indented.Replace("a = 2", "a = 2\r\n        b = 3")));
         }
 
         [Fact]
@@ -76,9 +82,7 @@ namespace SmartIndenter.Tests
             Assert.Contains("Indent &Module", Captions(host, "Menu Bar"));
             Assert.Equal(["Indent"], Captions(host, "Project Window"));
 
-            AddInHost.PumpUntil(() => false, 300);
-            host.Component(1).Module.Text = Indented.Replace("        a = 2", "a = 2\r\nb = 3");
-            host.Component(1).Pane.SetSelection(4, 6, 4, 6);
+            AddLine(host);
             AddInHost.PumpUntil(() => false, 500);
             Assert.Contains("\r\na = 2\r\nb = 3\r\n", host.Text(1));
         }
