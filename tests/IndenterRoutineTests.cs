@@ -87,16 +87,16 @@ namespace SmartIndenter.Tests
         }
 
         [Theory]
-        [InlineData(false, true, true, false, 8, 8)]
-        [InlineData(true, true, true, false, 12, 24)]
-        [InlineData(true, false, true, false, 14, 24)]
-        [InlineData(true, true, false, false, 12, 13)]
-        [InlineData(true, true, true, true, 12, 17)]
-        public void AlignContinuedLines(bool cont, bool ignoreOps, bool param, bool firstParam, int opCol, int paramCol)
+        [InlineData(false, true, true, false, 8, 8, 8)]
+        [InlineData(true, true, true, false, 12, 24, 31)]
+        [InlineData(true, false, true, false, 14, 24, 31)]
+        [InlineData(true, true, false, false, 12, 13, 13)]
+        [InlineData(true, true, true, true, 12, 17, 17)]
+        public void AlignContinuedLines(bool cont, bool ignoreOps, bool param, bool firstParam, int opCol, int paramCol, int valueCol)
         {
             Assert.Equal("Sub S()\n    Message = \"one\" _\n" + new string(' ', opCol) + "& \"two\"\n" +
-                "    Result = Foo(a, Bar(b, _\n" + new string(' ', paramCol) + "c))\nEnd Sub",
-                Indent("Sub S()\nMessage = \"one\" _\n& \"two\"\nResult = Foo(a, Bar(b, _\nc))\nEnd Sub",
+                "    Result = Foo(a, Bar(b, _\n" + new string(' ', paramCol) + "c), d:=e + _\n" + new string(' ', valueCol) + "f)\nEnd Sub",
+                Indent("Sub S()\nMessage = \"one\" _\n& \"two\"\nResult = Foo(a, Bar(b, _\nc), d:=e + _\nf)\nEnd Sub",
                     alignCont: cont, alignIgnoreOps: ignoreOps, alignParam: param, firstParam: firstParam));
         }
 
@@ -183,7 +183,7 @@ namespace SmartIndenter.Tests
                 "           , \"any operators (&+, etc) at the start of the line\" & _",
                 "             \"or the end of the line\"", "",
                 "        Case function(parameters, and, _", "                      namedParams:=nicely & _",
-                "                      align)", "",
+                "                                   align)", "",
                 "            Debug.Print \"X<>1\"", "        End Select           'Case X", "    End If               'More Tools?",
                 "", "End Sub"
             }, Indent(string.Join("\n", "' Example Procedure", "Sub ExampleProc()", "", "'SMART INDENTER", "'© Tooling Works", "",

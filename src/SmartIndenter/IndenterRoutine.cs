@@ -346,7 +346,9 @@ namespace SmartIndenter
             {
                 int expr = -1, cmtText = -1;
                 bool open = false;
-                List<int> brackets = new List<int>();
+                // the columns that continued lines align to: each open bracket's first parameter,
+                // and the value of a named parameter within it (Named)
+                List<(int Col, bool Named)> brackets = new List<(int, bool)>();
                 for (int k = first; k <= last; k++)
                 {
                     Line p = lines[k];
@@ -359,7 +361,7 @@ namespace SmartIndenter
                     else if (k > first)
                     {
                         // under the parameters of an open bracket, or the start of the expression
-                        int target = AlignParam && brackets.Count > 0 ? brackets[FirstParam ? 0 : brackets.Count - 1] : expr >= 0 ? expr : c0 + Tab;
+                        int target = AlignParam && brackets.Count > 0 ? brackets[FirstParam ? 0 : brackets.Count - 1].Col : expr >= 0 ? expr : c0 + Tab;
                         indent = Math.Max(0, target - (AlignIgnoreOps ? Hang(p) : 0));
                     }
                     string code = p.Text.Substring(p.Lead, p.CodeEnd - p.Lead);
@@ -400,10 +402,21 @@ namespace SmartIndenter
                         if (m[i] == '(')
                         {
                             int j = SkipSpace(m, i + 1, p.CodeEnd);
-                            brackets.Add(Col(j < p.CodeEnd ? j : i + 1));
+                            brackets.Add((Col(j < p.CodeEnd ? j : i + 1), false));
                         }
-                        else if (m[i] == ')' && brackets.Count > 0)
-                            brackets.RemoveAt(brackets.Count - 1);
+                        else if ((m[i] == ')' || m[i] == ',') && brackets.Count > 0)
+                        {
+                            // a named parameter's value ends with its parameter; ) also closes the bracket
+                            if (brackets[brackets.Count - 1].Named)
+                                brackets.RemoveAt(brackets.Count - 1);
+                            if (m[i] == ')' && brackets.Count > 0)
+                                brackets.RemoveAt(brackets.Count - 1);
+                        }
+                        else if (m[i] == ':' && i + 1 < p.CodeEnd && m[i + 1] == '=' && brackets.Count > 0)
+                        {
+                            int j = SkipSpace(m, i + 2, p.CodeEnd);
+                            brackets.Add((Col(j < p.CodeEnd ? j : i + 2), true));
+                        }
                         else if (m[i] == ':' && (i + 1 == m.Length || m[i + 1] != '='))
                         {
                             open = false;
