@@ -109,13 +109,7 @@ namespace SmartIndenter
                 // code edited since the indent is left alone
                 if (part.EndLine <= part.Module.CountOfLines &&
                     part.Module.get_Lines(part.StartLine, part.IndentedCode.Length).Equals(string.Join("\r\n", part.IndentedCode)))
-                {
-                    for (int j = 0; j < part.OriginalCode.Length; j++)
-                    {
-                        if (!part.OriginalCode[j].Equals(part.IndentedCode[j]))
-                            part.Module.ReplaceLine(part.StartLine + j, part.OriginalCode[j]);
-                    }
-                }
+                    ReplaceChangedLines(part, part.IndentedCode, part.OriginalCode);
             }
             Globals.undoStack.Clear();
         }
@@ -184,12 +178,7 @@ namespace SmartIndenter
             {
                 part.OriginalCode = part.Module.get_Lines(part.StartLine, part.EndLine - part.StartLine + 1).Split(new[] { "\r\n" }, StringSplitOptions.None);
                 part.IndentedCode = rebuildCode(part.OriginalCode);
-                for (int i = 0; i < part.OriginalCode.Length; i++)
-                {
-                    if (!part.IndentedCode[i].Equals(part.OriginalCode[i]))
-                        part.Module.ReplaceLine(part.StartLine + i, part.IndentedCode[i]);
-                }
-                if (!part.IndentedCode.SequenceEqual(part.OriginalCode))
+                if (ReplaceChangedLines(part, part.OriginalCode, part.IndentedCode))
                     changed.Add(part);
             }
 
@@ -211,6 +200,21 @@ namespace SmartIndenter
                 foreach (CommandBarControl control in Globals.undoControls)
                     control.Enabled = Globals.undoStack.Count > 0;
             }
+        }
+
+        // writes the lines of newLines that differ from oldLines into the part's module; true if any did
+        private static bool ReplaceChangedLines(UndoData part, string[] oldLines, string[] newLines)
+        {
+            bool any = false;
+            for (int i = 0; i < oldLines.Length; i++)
+            {
+                if (!newLines[i].Equals(oldLines[i]))
+                {
+                    part.Module.ReplaceLine(part.StartLine + i, newLines[i]);
+                    any = true;
+                }
+            }
+            return any;
         }
 
         // the cursor's column moved by the change in its line's indent
