@@ -1,3 +1,4 @@
+using System;
 using System.Linq;
 using System.Windows.Forms;
 using VbeStandIn;
@@ -68,9 +69,16 @@ namespace SmartIndenter.Tests
         public void AddingALineReindentsTheProcedureAutomatically()
         {
             AddInHost.ResetSettings();
-            using AddInHost host = new(Indented);
-            AddLine(host);
-            Assert.True(AddInHost.PumpUntil(() => host.Text(1) == Indented.Replace("a = 2", "a = 2\r\n        b = 3")));
+            // the second time after the add-in was unloaded and loaded again, and the first load's
+            // objects were collected
+            for (int load = 0; load < 2; load++)
+            {
+                using AddInHost host = new(Indented);
+                GC.Collect();
+                GC.WaitForPendingFinalizers();
+                AddLine(host);
+                Assert.True(AddInHost.PumpUntil(() => host.Text(1) == Indented.Replace("a = 2", "a = 2\r\n        b = 3")));
+            }
         }
 
         [Fact]

@@ -8,8 +8,8 @@ namespace SmartIndenter
     internal class AutoIndent
     {
         /// <summary>
-        /// Static, so each new AutoIndent replaces the one shared timer. Once a finalizer clears
-        /// it, Enabled reads false and the tick handler no longer re-enables anything.
+        /// Static, so each new AutoIndent stops and replaces the one shared timer. A finalizer
+        /// leaves it alone: it belongs to the newest AutoIndent.
         /// </summary>
         private static Timer timer;
         private CodePane mCP;
@@ -19,6 +19,7 @@ namespace SmartIndenter
         {
             // A Windows Forms timer raises Tick on the thread that created it, so the code pane is
             // polled about every 100 ms from the message loop.
+            timer?.Dispose();
             timer = new Timer();
             timer.Interval = 100;
             timer.Enabled = false;
@@ -26,7 +27,6 @@ namespace SmartIndenter
         }
         ~AutoIndent()
         {
-            timer = null;
             if (mCP != null)
             {
                 _ = Globals.ReleaseComObject(mCP);
