@@ -155,6 +155,9 @@ internal partial class Menus
           break;
       }
     }
-    catch { }
+    catch (Exception ex) {
+      Globals.WriteLogEntry("Error " + ex.Message);
+      MessageBox.Show(ex.Message, Globals.psAPP_TITLE, MessageBoxButtons.OK, MessageBoxIcon.Error);
+    }
   }
 }
