@@ -42,48 +42,48 @@ namespace SmartIndenter
 
             // Flags are stored as the strings "Y" or "N". Only an exact, case-sensitive "Y" checks
             // a box, so any other stored text reads as unchecked.
-            cbAutoIndent.Checked = Globals.GetRegistryValue("AutoIndent", "Y", "HKEY_CURRENT_USER\\Software\\Office Addins\\Smart Indenter").Equals("Y");
-            cbHotKeyProc.Checked = Globals.GetRegistryValue("EnableProcHotKey", "Y", "HKEY_CURRENT_USER\\Software\\Office Addins\\Smart Indenter").Equals("Y");
-            ebHotKeyProc.Text = Globals.GetRegistryValue("ProcHotKeyCode", "+^P", "HKEY_CURRENT_USER\\Software\\Office Addins\\Smart Indenter");
-            cbHotKeyMod.Checked = Globals.GetRegistryValue("EnableModHotKey", "Y", "HKEY_CURRENT_USER\\Software\\Office Addins\\Smart Indenter").Equals("Y");
-            ebHotKeyMod.Text = Globals.GetRegistryValue("ModHotKeyCode", "+^M", "HKEY_CURRENT_USER\\Software\\Office Addins\\Smart Indenter");
+            cbAutoIndent.Checked = Globals.GetRegistryValue("AutoIndent", "Y").Equals("Y");
+            cbHotKeyProc.Checked = Globals.GetRegistryValue("EnableProcHotKey", "Y").Equals("Y");
+            ebHotKeyProc.Text = Globals.GetRegistryValue("ProcHotKeyCode", "+^P");
+            cbHotKeyMod.Checked = Globals.GetRegistryValue("EnableModHotKey", "Y").Equals("Y");
+            ebHotKeyMod.Text = Globals.GetRegistryValue("ModHotKeyCode", "+^M");
 
-            cbIndentProc.Checked = Globals.GetRegistryValue("IndentProc", "Y", "HKEY_CURRENT_USER\\Software\\Office Addins\\Smart Indenter").Equals("Y");
-            cbIndentFirst.Checked = Globals.GetRegistryValue("IndentFirst", "N", "HKEY_CURRENT_USER\\Software\\Office Addins\\Smart Indenter").Equals("Y");
-            cbIndentDim.Checked = Globals.GetRegistryValue("IndentDim", "Y", "HKEY_CURRENT_USER\\Software\\Office Addins\\Smart Indenter").Equals("Y");
-            cbIndentCmt.Checked = Globals.GetRegistryValue("IndentCmt", "Y", "HKEY_CURRENT_USER\\Software\\Office Addins\\Smart Indenter").Equals("Y");
-            cbIndentCase.Checked = Globals.GetRegistryValue("IndentCase", "N", "HKEY_CURRENT_USER\\Software\\Office Addins\\Smart Indenter").Equals("Y");
+            cbIndentProc.Checked = Globals.GetRegistryValue("IndentProc", "Y").Equals("Y");
+            cbIndentFirst.Checked = Globals.GetRegistryValue("IndentFirst", "N").Equals("Y");
+            cbIndentDim.Checked = Globals.GetRegistryValue("IndentDim", "Y").Equals("Y");
+            cbIndentCmt.Checked = Globals.GetRegistryValue("IndentCmt", "Y").Equals("Y");
+            cbIndentCase.Checked = Globals.GetRegistryValue("IndentCase", "N").Equals("Y");
 
-            cbAlignCont.Checked = Globals.GetRegistryValue("AlignContinued", "Y", "HKEY_CURRENT_USER\\Software\\Office Addins\\Smart Indenter").Equals("Y");
-            cbAlignIgnoreOps.Checked = Globals.GetRegistryValue("AlignIgnoreOps", "Y", "HKEY_CURRENT_USER\\Software\\Office Addins\\Smart Indenter").Equals("Y");
-            cbAlignParam.Checked = Globals.GetRegistryValue("AlignToParam", "Y", "HKEY_CURRENT_USER\\Software\\Office Addins\\Smart Indenter").Equals("Y");
-            cbFirstParam.Checked = Globals.GetRegistryValue("FirstParam", "N", "HKEY_CURRENT_USER\\Software\\Office Addins\\Smart Indenter").Equals("Y");
+            cbAlignCont.Checked = Globals.GetRegistryValue("AlignContinued", "Y").Equals("Y");
+            cbAlignIgnoreOps.Checked = Globals.GetRegistryValue("AlignIgnoreOps", "Y").Equals("Y");
+            cbAlignParam.Checked = Globals.GetRegistryValue("AlignToParam", "Y").Equals("Y");
+            cbFirstParam.Checked = Globals.GetRegistryValue("FirstParam", "N").Equals("Y");
 
-            cbDebugCol1.Checked = Globals.GetRegistryValue("DebugCol1", "N", "HKEY_CURRENT_USER\\Software\\Office Addins\\Smart Indenter").Equals("Y");
-            cbCompilerCol1.Checked = Globals.GetRegistryValue("CompilerCol1", "N", "HKEY_CURRENT_USER\\Software\\Office Addins\\Smart Indenter").Equals("Y");
-            cbIndentCompilerStuff.Checked = Globals.GetRegistryValue("IndentCompiler", "Y", "HKEY_CURRENT_USER\\Software\\Office Addins\\Smart Indenter").Equals("Y");
+            cbDebugCol1.Checked = Globals.GetRegistryValue("DebugCol1", "N").Equals("Y");
+            cbCompilerCol1.Checked = Globals.GetRegistryValue("CompilerCol1", "N").Equals("Y");
+            cbIndentCompilerStuff.Checked = Globals.GetRegistryValue("IndentCompiler", "Y").Equals("Y");
 
-            cbAlignDim.Checked = Globals.GetRegistryValue("AlignDim", "N", "HKEY_CURRENT_USER\\Software\\Office Addins\\Smart Indenter").Equals("Y");
+            cbAlignDim.Checked = Globals.GetRegistryValue("AlignDim", "N").Equals("Y");
             // decimal.Parse throws on non-numeric text, and NumericUpDown.Value throws
             // ArgumentOutOfRangeException when the number is outside the control's Minimum and
             // Maximum. Either way Load stops here.
-            tbAlignDimCol.Value = decimal.Parse(Globals.GetRegistryValue("AlignDimCol", "20", "HKEY_CURRENT_USER\\Software\\Office Addins\\Smart Indenter"));
+            tbAlignDimCol.Value = decimal.Parse(Globals.GetRegistryValue("AlignDimCol", "20"));
 
             // Enable Undo is loaded and saved but never passed to the preview, and it has no
             // change handler.
-            cbEnableUndo.Checked = Globals.GetRegistryValue("EnableUndo", "Y", "HKEY_CURRENT_USER\\Software\\Office Addins\\Smart Indenter").Equals("Y");
+            cbEnableUndo.Checked = Globals.GetRegistryValue("EnableUndo", "Y").Equals("Y");
 
             // These four names must match the strings built for the preview and in btnOK_Click. An
             // unknown stored value checks no option, and the preview and the next save then use an
             // empty string.
-            switch (Globals.GetRegistryValue("EOLComments", "SameGap", "HKEY_CURRENT_USER\\Software\\Office Addins\\Smart Indenter"))
+            switch (Globals.GetRegistryValue("EOLComments", "SameGap"))
             {
                 case "Absolute": obEOLAbsolute.Checked = true; break;
                 case "SameGap": obEOLSameGap.Checked = true; break;
                 case "StandardGap": obEOLStdGap.Checked = true; break;
                 case "AlignInCol": obEOLAlignCol.Checked = true; break;
             }
-            tbEOLAlignCol.Value = decimal.Parse(Globals.GetRegistryValue("EOLAlignCol", "55", "HKEY_CURRENT_USER\\Software\\Office Addins\\Smart Indenter"));
+            tbEOLAlignCol.Value = decimal.Parse(Globals.GetRegistryValue("EOLAlignCol", "55"));
 
             // Turns preview rebuilding on, then draws the sample once with the loaded settings.
             mbUpdating = true;
@@ -392,38 +392,38 @@ namespace SmartIndenter
         /// </summary>
         private void btnOK_Click(object sender, System.EventArgs e)
         {
-            Registry.SetValue("HKEY_CURRENT_USER\\Software\\Office Addins\\Smart Indenter", "AutoIndent", (cbAutoIndent.Checked ? "Y" : "N"));
-            Registry.SetValue("HKEY_CURRENT_USER\\Software\\Office Addins\\Smart Indenter", "IndentProc", (cbIndentProc.Checked ? "Y" : "N"));
-            Registry.SetValue("HKEY_CURRENT_USER\\Software\\Office Addins\\Smart Indenter", "IndentFirst", (cbIndentFirst.Checked ? "Y" : "N"));
-            Registry.SetValue("HKEY_CURRENT_USER\\Software\\Office Addins\\Smart Indenter", "IndentDim", (cbIndentDim.Checked ? "Y" : "N"));
-            Registry.SetValue("HKEY_CURRENT_USER\\Software\\Office Addins\\Smart Indenter", "IndentCmt", (cbIndentCmt.Checked ? "Y" : "N"));
-            Registry.SetValue("HKEY_CURRENT_USER\\Software\\Office Addins\\Smart Indenter", "IndentCase", (cbIndentCase.Checked ? "Y" : "N"));
+            Registry.SetValue(Globals.psREG_KEY, "AutoIndent", (cbAutoIndent.Checked ? "Y" : "N"));
+            Registry.SetValue(Globals.psREG_KEY, "IndentProc", (cbIndentProc.Checked ? "Y" : "N"));
+            Registry.SetValue(Globals.psREG_KEY, "IndentFirst", (cbIndentFirst.Checked ? "Y" : "N"));
+            Registry.SetValue(Globals.psREG_KEY, "IndentDim", (cbIndentDim.Checked ? "Y" : "N"));
+            Registry.SetValue(Globals.psREG_KEY, "IndentCmt", (cbIndentCmt.Checked ? "Y" : "N"));
+            Registry.SetValue(Globals.psREG_KEY, "IndentCase", (cbIndentCase.Checked ? "Y" : "N"));
 
-            Registry.SetValue("HKEY_CURRENT_USER\\Software\\Office Addins\\Smart Indenter", "AlignContinued", (cbAlignCont.Checked ? "Y" : "N"));
-            Registry.SetValue("HKEY_CURRENT_USER\\Software\\Office Addins\\Smart Indenter", "AlignIgnoreOps", (cbAlignIgnoreOps.Checked ? "Y" : "N"));
-            Registry.SetValue("HKEY_CURRENT_USER\\Software\\Office Addins\\Smart Indenter", "AlignToParam", (cbAlignParam.Checked ? "Y" : "N"));
-            Registry.SetValue("HKEY_CURRENT_USER\\Software\\Office Addins\\Smart Indenter", "FirstParam", (cbFirstParam.Checked ? "Y" : "N"));
+            Registry.SetValue(Globals.psREG_KEY, "AlignContinued", (cbAlignCont.Checked ? "Y" : "N"));
+            Registry.SetValue(Globals.psREG_KEY, "AlignIgnoreOps", (cbAlignIgnoreOps.Checked ? "Y" : "N"));
+            Registry.SetValue(Globals.psREG_KEY, "AlignToParam", (cbAlignParam.Checked ? "Y" : "N"));
+            Registry.SetValue(Globals.psREG_KEY, "FirstParam", (cbFirstParam.Checked ? "Y" : "N"));
 
-            Registry.SetValue("HKEY_CURRENT_USER\\Software\\Office Addins\\Smart Indenter", "DebugCol1", (cbDebugCol1.Checked ? "Y" : "N"));
-            Registry.SetValue("HKEY_CURRENT_USER\\Software\\Office Addins\\Smart Indenter", "CompilerCol1", (cbCompilerCol1.Checked ? "Y" : "N"));
-            Registry.SetValue("HKEY_CURRENT_USER\\Software\\Office Addins\\Smart Indenter", "IndentCompiler", (cbIndentCompilerStuff.Checked ? "Y" : "N"));
+            Registry.SetValue(Globals.psREG_KEY, "DebugCol1", (cbDebugCol1.Checked ? "Y" : "N"));
+            Registry.SetValue(Globals.psREG_KEY, "CompilerCol1", (cbCompilerCol1.Checked ? "Y" : "N"));
+            Registry.SetValue(Globals.psREG_KEY, "IndentCompiler", (cbIndentCompilerStuff.Checked ? "Y" : "N"));
 
-            Registry.SetValue("HKEY_CURRENT_USER\\Software\\Office Addins\\Smart Indenter", "AlignDim", (cbAlignDim.Checked ? "Y" : "N"));
+            Registry.SetValue(Globals.psREG_KEY, "AlignDim", (cbAlignDim.Checked ? "Y" : "N"));
             // decimal.ToString uses the current culture, and Load reads the value back with
             // decimal.Parse in the current culture.
-            Registry.SetValue("HKEY_CURRENT_USER\\Software\\Office Addins\\Smart Indenter", "AlignDimCol", tbAlignDimCol.Value.ToString());
+            Registry.SetValue(Globals.psREG_KEY, "AlignDimCol", tbAlignDimCol.Value.ToString());
 
-            Registry.SetValue("HKEY_CURRENT_USER\\Software\\Office Addins\\Smart Indenter", "EnableUndo", (cbEnableUndo.Checked ? "Y" : "N"));
+            Registry.SetValue(Globals.psREG_KEY, "EnableUndo", (cbEnableUndo.Checked ? "Y" : "N"));
 
-            Registry.SetValue("HKEY_CURRENT_USER\\Software\\Office Addins\\Smart Indenter", "EnableProcHotKey", (cbHotKeyProc.Checked ? "Y" : "N"));
+            Registry.SetValue(Globals.psREG_KEY, "EnableProcHotKey", (cbHotKeyProc.Checked ? "Y" : "N"));
             // Hot-key text is saved exactly as typed, with no check of its format.
-            Registry.SetValue("HKEY_CURRENT_USER\\Software\\Office Addins\\Smart Indenter", "ProcHotKeyCode", ebHotKeyProc.Text);
-            Registry.SetValue("HKEY_CURRENT_USER\\Software\\Office Addins\\Smart Indenter", "EnableModHotKey", (cbHotKeyMod.Checked ? "Y" : "N"));
-            Registry.SetValue("HKEY_CURRENT_USER\\Software\\Office Addins\\Smart Indenter", "ModHotKeyCode", ebHotKeyMod.Text);
+            Registry.SetValue(Globals.psREG_KEY, "ProcHotKeyCode", ebHotKeyProc.Text);
+            Registry.SetValue(Globals.psREG_KEY, "EnableModHotKey", (cbHotKeyMod.Checked ? "Y" : "N"));
+            Registry.SetValue(Globals.psREG_KEY, "ModHotKeyCode", ebHotKeyMod.Text);
 
-            Registry.SetValue("HKEY_CURRENT_USER\\Software\\Office Addins\\Smart Indenter", "EOLComments",
+            Registry.SetValue(Globals.psREG_KEY, "EOLComments",
                 obEOLAbsolute.Checked ? "Absolute" : obEOLSameGap.Checked ? "SameGap" : obEOLStdGap.Checked ? "StandardGap" : obEOLAlignCol.Checked ? "AlignInCol" : "");
-            Registry.SetValue("HKEY_CURRENT_USER\\Software\\Office Addins\\Smart Indenter", "EOLAlignCol", tbEOLAlignCol.Value.ToString());
+            Registry.SetValue(Globals.psREG_KEY, "EOLAlignCol", tbEOLAlignCol.Value.ToString());
 
             // Setting DialogResult on a modal form already ends the dialog. Close() also covers
             // the form being shown modeless.
