@@ -15,7 +15,7 @@ namespace SmartIndenter
     public partial class FOptions : System.Windows.Forms.Form
     {
         /// <summary>
-        /// While false, UpdateCodeListBox returns at once. Load clears it while filling the
+        /// While false, UpdateCodeSample returns at once. Load clears it while filling the
         /// controls, so the CheckedChanged and ValueChanged events they raise skip the preview. The
         /// enable and disable logic in those handlers still runs. It is set only once every value
         /// is in place.
@@ -87,7 +87,7 @@ namespace SmartIndenter
 
             // Turns preview rebuilding on, then draws the sample once with the loaded settings.
             mbUpdating = true;
-            UpdateCodeListBox();
+            UpdateCodeSample();
         }
 
         /// <summary>
@@ -95,7 +95,7 @@ namespace SmartIndenter
         /// licence message, restrictions and update link. Because it runs after every option
         /// change, the licence rules below are reapplied each time.
         /// </summary>
-        private void UpdateCodeListBox()
+        private void UpdateCodeSample()
         {
             if (!mbUpdating)
                 return;
@@ -224,12 +224,12 @@ namespace SmartIndenter
 
         private void cbAutoIndent_CheckedChanged(object sender, EventArgs e)
         {
-            UpdateCodeListBox();
+            UpdateCodeSample();
         }
 
         private void cbAboveCursor_CheckedChanged(object sender, System.EventArgs e)
         {
-            UpdateCodeListBox();
+            UpdateCodeSample();
         }
 
         /// <summary>
@@ -242,22 +242,22 @@ namespace SmartIndenter
             cbIndentFirst.Enabled =
             cbIndentDim.Enabled = cbIndentProc.Checked;
 
-            UpdateCodeListBox();
+            UpdateCodeSample();
         }
 
         private void cbIndentFirst_CheckedChanged(object sender, System.EventArgs e)
         {
-            UpdateCodeListBox();
+            UpdateCodeSample();
         }
 
         private void cbIndentDim_CheckedChanged(object sender, System.EventArgs e)
         {
-            UpdateCodeListBox();
+            UpdateCodeSample();
         }
 
         private void cbIndentCmt_CheckedChanged(object sender, System.EventArgs e)
         {
-            UpdateCodeListBox();
+            UpdateCodeSample();
         }
 
         /// <summary>
@@ -271,55 +271,55 @@ namespace SmartIndenter
 
             cbFirstParam.Enabled = cbAlignCont.Checked & cbAlignParam.Checked;
 
-            UpdateCodeListBox();
+            UpdateCodeSample();
         }
 
         private void cbAlignIgnoreOps_CheckedChanged(object sender, System.EventArgs e)
         {
-            UpdateCodeListBox();
+            UpdateCodeSample();
         }
 
         private void cbAlignParam_CheckedChanged(object sender, System.EventArgs e)
         {
             cbFirstParam.Enabled = cbAlignCont.Checked & cbAlignParam.Checked;
 
-            UpdateCodeListBox();
+            UpdateCodeSample();
         }
 
         private void cbFirstParam_CheckedChanged(object sender, System.EventArgs e)
         {
-            UpdateCodeListBox();
+            UpdateCodeSample();
         }
 
         private void cbIndentCase_CheckedChanged(object sender, System.EventArgs e)
         {
-            UpdateCodeListBox();
+            UpdateCodeSample();
         }
 
         private void cbDebugCol1_CheckedChanged(object sender, System.EventArgs e)
         {
-            UpdateCodeListBox();
+            UpdateCodeSample();
         }
 
         private void cbCompilerCol1_CheckedChanged(object sender, System.EventArgs e)
         {
-            UpdateCodeListBox();
+            UpdateCodeSample();
         }
 
         private void cbIndentCompilerStuff_CheckedChanged(object sender, System.EventArgs e)
         {
-           UpdateCodeListBox();
+           UpdateCodeSample();
         }
 
         private void cbAlignDim_CheckedChanged(object sender, System.EventArgs e)
         {
             tbAlignDimCol.Enabled = cbAlignDim.Checked;
-            UpdateCodeListBox();
+            UpdateCodeSample();
         }
 
         private void tbAlignDimCol_ValueChanged(object sender, System.EventArgs e)
         {
-            UpdateCodeListBox();
+            UpdateCodeSample();
         }
 
         /// <summary>
@@ -337,27 +337,27 @@ namespace SmartIndenter
 
         private void obEOLAbsolute_CheckedChanged(object sender, System.EventArgs e)
         {
-            UpdateCodeListBox();
+            UpdateCodeSample();
         }
 
         private void obEOLSameGap_CheckedChanged(object sender, System.EventArgs e)
         {
-            UpdateCodeListBox();
+            UpdateCodeSample();
         }
 
         private void obEOLStdGap_CheckedChanged(object sender, System.EventArgs e)
         {
-            UpdateCodeListBox();
+            UpdateCodeSample();
         }
 
         private void obEOLAlignCol_CheckedChanged(object sender, System.EventArgs e)
         {
-            UpdateCodeListBox();
+            UpdateCodeSample();
         }
 
         private void tbEOLAlignCol_ValueChanged(object sender, System.EventArgs e)
         {
-            UpdateCodeListBox();
+            UpdateCodeSample();
         }
 
         private void picLogo_Click(object sender, System.EventArgs e)
@@ -382,7 +382,7 @@ namespace SmartIndenter
         private void btnLicense_Click(object sender, EventArgs e)
         {
             mLicense.ShowDialog();
-            UpdateCodeListBox();
+            UpdateCodeSample();
         }
 
         /// <summary>
