@@ -73,26 +73,26 @@ namespace SmartIndenter
             // The matching bar is returned unreleased, so the caller owns it. Non-matching bars
             // are released inside the loop. The collection is released in finally on every path,
             // including the early return.
-            CommandBars buttons = null;
-            CommandBar button = null;
+            CommandBars bars = null;
+            CommandBar bar = null;
             try
             {
                 // get all command bars
-                buttons = vbe.CommandBars;
+                bars = vbe.CommandBars;
                 // Command bar collections are indexed from 1.
-                for (int i = 1; i <= buttons.Count; i++)
+                for (int i = 1; i <= bars.Count; i++)
                 {
                     // find the named command bar and return it
-                    button = buttons[i];
+                    bar = bars[i];
                     // string.Equals is an ordinal, case-sensitive match.
-                    if (button.Name.Equals(name))
+                    if (bar.Name.Equals(name))
                     {
-                        return button;
+                        return bar;
                     }
                     else
                     {
-                        _ = ReleaseComObject(button);
-                        button = null;
+                        _ = ReleaseComObject(bar);
+                        bar = null;
                     }
                 }
                 // not found
@@ -105,11 +105,11 @@ namespace SmartIndenter
             finally
             {
                 // release memory
-                if (buttons != null)
+                if (bars != null)
                 {
-                    _ = ReleaseComObject(buttons);
+                    _ = ReleaseComObject(bars);
                 }
-                buttons = null;
+                bars = null;
             }
         }
 
