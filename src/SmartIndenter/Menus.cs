@@ -64,24 +64,24 @@ internal partial class Menus
       }
     }
 
-    Microsoft.Office.Core.CommandBarControl Control = null;
+    Microsoft.Office.Core.CommandBarControl control = null;
     try {
       for (int liCounter = 0; liCounter < mControls.Count; liCounter++) {
-        Control = mControls[liCounter];
+        control = mControls[liCounter];
         try {
           // Controls are deleted from the bar only on a rebuild; on close each one is just
           // released.
-          if (Control != null && !closing) {
-            Control.Delete(Type.Missing);
+          if (control != null && !closing) {
+            control.Delete(Type.Missing);
           }
         }
         catch { }
         finally {
-          if (Control != null) {
-            _ = Globals.ReleaseComObject(Control);
+          if (control != null) {
+            _ = Globals.ReleaseComObject(control);
           }
 
-          Control = null;
+          control = null;
         }
       }
       mControls.Clear();
@@ -94,8 +94,8 @@ internal partial class Menus
     }
     finally {
       // Releases a control left held when the loop is cut off by an exception.
-      if (Control != null) { Globals.ReleaseComObject(Control); }
-      Control = null;
+      if (control != null) { Globals.ReleaseComObject(control); }
+      control = null;
     }
   }
 
@@ -122,8 +122,7 @@ internal partial class Menus
   /// </summary>
   public void btnClick(Microsoft.Office.Core.CommandBarButton button, ref bool cancelDefault) {
     try {
-      string msCommand = button.Parameter;
-      switch (msCommand) {
+      switch (button.Parameter) {
         case "IndentNetProc":
           _ = IndenterControl.IndentProcedure(false, false);
           break;
