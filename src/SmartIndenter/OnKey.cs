@@ -178,7 +178,7 @@ internal class OnKey : NativeWindow
   }
 
   /// <summary>
-  /// intecept windows messages related to hotkeys and indenter window
+  /// intercept windows messages related to hotkeys and indenter window
   /// </summary>
   protected override void WndProc(ref Message m)
   {
@@ -257,7 +257,7 @@ internal class OnKey : NativeWindow
   }
 
   /// <summary>
-  /// return signed short with attribute euqivalent to VBA's LoWord
+  /// return signed short with attribute equivalent to VBA's LoWord
   /// </summary>
   private int LoWord(int dw)
   {
