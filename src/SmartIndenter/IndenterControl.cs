@@ -193,7 +193,7 @@ namespace SmartIndenter
             if (pane != null)
                 _ = Globals.ReleaseComObject(pane);
 
-            if (!keepUndo && Globals.GetRegistryValue("EnableUndo", "Y").Equals("Y"))
+            if (!keepUndo && IsSet("EnableUndo", "Y"))
             {
                 Globals.undoStack.Clear();
                 Globals.undoStack.AddRange(changed);
